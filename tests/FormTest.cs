@@ -1,5 +1,7 @@
 using System;
-using System.Reflection;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 using GroupFeatures;
 using LidorSystems.Collector;
@@ -17,6 +19,7 @@ namespace GroupFeatures.Tests
 	public abstract class FormTest : IDisposable
 	{
 		protected Form1 form = new Form1();
+		private Timer dialogTimer = new Timer();
 
 		protected FormTest()
 		{
@@ -26,6 +29,7 @@ namespace GroupFeatures.Tests
 
 		public void Dispose()
 		{
+			dialogTimer.Dispose();
 			form.Dispose();
 		}
 
@@ -37,6 +41,79 @@ namespace GroupFeatures.Tests
 		protected Group Sample
 		{
 			get { return Get<Group>("groupSample"); }
+		}
+
+		/// <summary>
+		/// The group or page as it draws itself, a pixel an entry.
+		/// </summary>
+		protected static int[] Drawing(Control control)
+		{
+			using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+			{
+				control.DrawToBitmap(bitmap, new Rectangle(Point.Empty, control.Size));
+				int[] pixels = new int[bitmap.Width * bitmap.Height];
+				for (int y = 0; y < bitmap.Height; y++)
+					for (int x = 0; x < bitmap.Width; x++)
+						pixels[y * bitmap.Width + x] = bitmap.GetPixel(x, y).ToArgb();
+				return pixels;
+			}
+		}
+
+		/// <summary>
+		/// Acts on the next dialog that the form opens, from a timer, as the dialog is modal.
+		/// </summary>
+		protected void OnDialog(Action<Form> act)
+		{
+			dialogTimer.Interval = 100;
+			dialogTimer.Tick += delegate
+			{
+				foreach (Form dialog in Application.OpenForms)
+				{
+					if (dialog != form)
+					{
+						dialogTimer.Stop();
+						act(dialog);
+						return;
+					}
+				}
+			};
+			dialogTimer.Start();
+		}
+
+		/// <summary>
+		/// Presses the dialog's button of that text, such as "OK" or "Open".
+		/// </summary>
+		protected static void Press(Control dialog, string text)
+		{
+			foreach (Control c in dialog.Controls)
+			{
+				if (c is Button && c.Text == text)
+					((Button)c).PerformClick();
+			}
+		}
+
+		/// <summary>
+		/// Answers the file dialog that the form opens with a new image file, and returns its path.
+		/// </summary>
+		protected string ChooseImageFile()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".png");
+			using (Bitmap bitmap = new Bitmap(32, 32))
+			{
+				using (Graphics g = Graphics.FromImage(bitmap))
+					g.Clear(Color.Crimson);
+				bitmap.Save(path, ImageFormat.Png);
+			}
+			OnDialog(delegate(Form dialog)
+			{
+				foreach (Control c in dialog.Controls)
+				{
+					if (c is ComboBox && c.Text == "")
+						c.Text = path;
+				}
+				Press(dialog, "Open");
+			});
+			return path;
 		}
 
 		/// <summary>

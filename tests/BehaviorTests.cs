@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using LidorSystems.Collector;
+using LidorSystems.Collector.Style;
+using Xunit;
+
+namespace GroupFeatures.Tests
+{
+	public class BehaviorTests : FormTest
+	{
+		[Fact]
+		public void PageOwnStyleDrawsThePage()
+		{
+			ShowBehavior();
+			Page page1 = Get<Page>("page1");
+			int[] inherited = Drawing(page1);
+
+			Get<CheckBox>("styleParent").Checked = false;
+			Assert.True(Get<GroupBox>("pageStyle").Enabled);
+			Get<ComboBox>("pageColorScheme").SelectedItem = "Sky";
+			Get<ComboBox>("pageFillStyle").SelectedItem = "Flat";
+
+			Assert.False(page1.StyleFromParent);
+			Assert.Equal(ColorScheme.Sky, page1.Style.ColorScheme);
+			Assert.Equal(FillStyle.Flat, page1.Style.TabStyle.SelectedStyle.FillStyle);
+			Assert.NotEqual(inherited, Drawing(page1));
+		}
+	}
+}
