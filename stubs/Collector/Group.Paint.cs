@@ -2,6 +2,7 @@
 // library that src/Form1.cs uses. It is written from Form1's calls alone.
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using LidorSystems.Collector.Style;
 
@@ -166,12 +167,20 @@ namespace LidorSystems.Collector
 			using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
 			using (Brush brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
 			{
-				if (vertical)
-					format.FormatFlags |= StringFormatFlags.DirectionVertical;
 				format.Alignment = centred ? StringAlignment.Center : StringAlignment.Near;
 				format.LineAlignment = StringAlignment.Center;
 				format.Trimming = StringTrimming.EllipsisCharacter;
-				g.DrawString(text, font, brush, r, format);
+				if (vertical)
+				{
+					// Turned a quarter clockwise about r's top right corner, r's height runs along x.
+					GraphicsState state = g.Save();
+					g.TranslateTransform(r.Right, r.Top);
+					g.RotateTransform(90);
+					g.DrawString(text, font, brush, new RectangleF(0, 0, r.Height, r.Width), format);
+					g.Restore(state);
+				}
+				else
+					g.DrawString(text, font, brush, r, format);
 			}
 		}
 	}
