@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GroupFeatures;
 using LidorSystems.Collector;
@@ -41,6 +43,35 @@ namespace GroupFeatures.Tests
 		protected Group Sample
 		{
 			get { return Get<Group>("groupSample"); }
+		}
+
+		/// <summary>
+		/// Moves the mouse to p on the sample group and presses and releases its left button there.
+		/// </summary>
+		protected void Click(Point p)
+		{
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+			foreach (string name in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+				typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Sample, new object[] { e });
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// The middle of a header button of the sample, counted from the right: close 0, expand 1,
+		/// context menu 2, while all three are shown.
+		/// </summary>
+		protected Point HeaderButton(int fromRight)
+		{
+			int h = Sample.Style.Font.Height + 8;
+			return new Point(Sample.Width - 1 - h / 2 - fromRight * (h - 4), 1 + h / 2);
+		}
+
+		/// <summary>
+		/// The event log's rows, each as "Event Object".
+		/// </summary>
+		protected string[] Log()
+		{
+			return Get<ListView>("eventList").Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + " " + i.SubItems[1].Text).ToArray();
 		}
 
 		/// <summary>
