@@ -67,6 +67,16 @@ namespace GroupFeatures.Tests
 		}
 
 		/// <summary>
+		/// Drags the slider of that name to value, which raises its Scroll.
+		/// </summary>
+		protected void Slide(string name, int value)
+		{
+			TrackBar slider = Get<TrackBar>(name);
+			slider.Value = value;
+			typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(slider, new object[] { EventArgs.Empty });
+		}
+
+		/// <summary>
 		/// The event log's rows, each as "Event Object".
 		/// </summary>
 		protected string[] Log()

@@ -14,15 +14,40 @@ namespace LidorSystems.Collector
 	public partial class Group
 	{
 		/// <summary>
-		/// The background fill, with the BackgroundImage tiled over it.
+		/// The background fill, with the BackgroundImage tiled over it. In TransparentMode, what the
+		/// form paints beneath comes first, and the fill lets Transparency percent of it through.
 		/// </summary>
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
 			GroupStyle s = CurrentStyle;
-			Painter.Fill(e.Graphics, ClientRectangle, s.BackgroundStyle.FillStyle, Painter.Palette(this, s.ColorScheme), PartState.Normal, 255);
+			int alpha = 255;
+			if (transparentMode)
+			{
+				PaintBeneath(this, e.Graphics);
+				alpha = 255 * (100 - transparency) / 100;
+			}
+			Painter.Fill(e.Graphics, ClientRectangle, s.BackgroundStyle.FillStyle, Painter.Palette(this, s.ColorScheme), PartState.Normal, alpha);
 			if (BackgroundImage != null)
 				using (TextureBrush brush = new TextureBrush(BackgroundImage))
 					e.Graphics.FillRectangle(brush, ClientRectangle);
+		}
+
+		/// <summary>
+		/// Paints on g, in control's place, what control's parent paints: the form beneath the
+		/// group, or the group beneath a page.
+		/// </summary>
+		internal void PaintBeneath(Control control, Graphics g)
+		{
+			if (control.Parent == null)
+				return;
+			GraphicsState state = g.Save();
+			g.TranslateTransform(-control.Left, -control.Top);
+			using (PaintEventArgs pe = new PaintEventArgs(g, control.Bounds))
+			{
+				InvokePaintBackground(control.Parent, pe);
+				InvokePaint(control.Parent, pe);
+			}
+			g.Restore(state);
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
