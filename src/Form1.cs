@@ -1990,8 +1990,8 @@ namespace GroupFeatures
 
 		/// <summary>
 		/// An empty box leaves the default of 3. Writing padding.Text inside this handler raises
-		/// TextChanged again, so the reset value is handled by a nested call before this one
-		/// continues. MaxLength 3 keeps the parsed value within Int16 range.
+		/// TextChanged again, so the reset value is applied by a nested call and an out-of-range
+		/// value stops here. MaxLength 3 keeps the parsed value within Int16 range.
 		/// </summary>
 		private void padding_TextChanged(object sender, System.EventArgs e)
 		{
@@ -2006,6 +2006,7 @@ namespace GroupFeatures
 					{
 						MessageBox.Show(this, "Only values from 0 to 255 are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						padding.Text = "3";
+						return;
 					}
 				}
 				else
@@ -2032,6 +2033,7 @@ namespace GroupFeatures
 					{
 						MessageBox.Show(this, "Only values from 0 to 255 are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						spacing.Text = "2";
+						return;
 					}
 				}
 				else
@@ -2092,6 +2094,7 @@ namespace GroupFeatures
 					{
 						MessageBox.Show(this, "Only values from -1 to " + (imageList1.Images.Count - 1).ToString() + " are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 						imageIndex.Text = "-1";
+						return;
 					}
 				}
 				else
@@ -2284,6 +2287,7 @@ namespace GroupFeatures
 						{
 							MessageBox.Show(this, "Only values from -1 to " + (imageList1.Images.Count - 1).ToString() + " are valid.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
 							pageImageIndex.Text = "-1";
+							return;
 						}
 					}
 					else

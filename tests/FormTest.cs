@@ -22,6 +22,7 @@ namespace GroupFeatures.Tests
 	{
 		protected Form1 form = new Form1();
 		private Timer dialogTimer = new Timer();
+		private EventHandler dialogTick;
 
 		protected FormTest()
 		{
@@ -105,8 +106,8 @@ namespace GroupFeatures.Tests
 		/// </summary>
 		protected void OnDialog(Action<Form> act)
 		{
-			dialogTimer.Interval = 100;
-			dialogTimer.Tick += delegate
+			dialogTimer.Tick -= dialogTick;
+			dialogTick = delegate
 			{
 				foreach (Form dialog in Application.OpenForms)
 				{
@@ -118,6 +119,8 @@ namespace GroupFeatures.Tests
 					}
 				}
 			};
+			dialogTimer.Tick += dialogTick;
+			dialogTimer.Interval = 100;
 			dialogTimer.Start();
 		}
 
