@@ -135,7 +135,6 @@ namespace GroupFeatures.Tests
 		[Fact]
 		public void ChosenBackgroundImageIsDrawn()
 		{
-			Get<ComboBox>("tabMode").SelectedItem = "AutoSized";
 			int[] before = Drawing(Sample);
 			string path = ChooseImageFile();
 

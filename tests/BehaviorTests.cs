@@ -8,6 +8,19 @@ namespace GroupFeatures.Tests
 	public class BehaviorTests : FormTest
 	{
 		[Fact]
+		public void PageImageIndexSetsOnlyTheSelectedTabImage()
+		{
+			ShowBehavior();
+			int[] before = Drawing(Sample);
+
+			Get<TextBox>("pageImageIndex").Text = "1";
+
+			Assert.Equal(1, Get<Page>("page1").ImageIndex);
+			Assert.Equal(-1, Get<Page>("page2").ImageIndex);
+			Assert.NotEqual(before, Drawing(Sample));
+		}
+
+		[Fact]
 		public void PageOwnStyleDrawsThePage()
 		{
 			ShowBehavior();
