@@ -42,11 +42,9 @@ namespace LidorSystems.Collector
 				return;
 			GraphicsState state = g.Save();
 			g.TranslateTransform(-control.Left, -control.Top);
-			using (PaintEventArgs pe = new PaintEventArgs(g, control.Bounds))
-			{
-				InvokePaintBackground(control.Parent, pe);
-				InvokePaint(control.Parent, pe);
-			}
+			PaintEventArgs pe = new PaintEventArgs(g, control.Bounds);
+			InvokePaintBackground(control.Parent, pe);
+			InvokePaint(control.Parent, pe);
 			g.Restore(state);
 		}
 
