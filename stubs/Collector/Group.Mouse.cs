@@ -58,10 +58,11 @@ namespace LidorSystems.Collector
 				if (hot.IsEmpty && r.Contains(p))
 					hot = r;
 			}
-			if (hot != hotRect || headerRect.Contains(p) != headerHot)
+			bool overHeader = headerRect.Contains(p);
+			if (hot != hotRect || overHeader != headerHot)
 			{
 				hotRect = hot;
-				headerHot = headerRect.Contains(p);
+				headerHot = overHeader;
 				Invalidate();
 			}
 		}
