@@ -150,14 +150,51 @@ namespace GroupFeatures.Tests
 			}
 			OnDialog(delegate(Form dialog)
 			{
-				foreach (Control c in dialog.Controls)
+				// Where the folder that Mono's dialog remembers is gone, with no Desktop to fall back
+				// on, Open brings a message box: once that is answered, the dialog is taken to the
+				// file's folder and the file is opened from there.
+				if (!Open(dialog, path))
 				{
-					if (c is ComboBox && c.Text == "")
-						c.Text = path;
+					Open(dialog, Path.GetDirectoryName(path));
+					Open(dialog, path);
 				}
-				Press(dialog, "Open");
 			});
 			return path;
+		}
+
+		/// <summary>
+		/// Types name into the file dialog's file name box and presses Open. A message box that the
+		/// dialog opens over itself is answered with OK from a timer of its own, as the dialog's
+		/// timer waits in the press; false when that happened.
+		/// </summary>
+		private bool Open(Form dialog, string name)
+		{
+			foreach (Control c in dialog.Controls)
+			{
+				if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)
+					c.Text = name;
+			}
+			bool answered = false;
+			using (Timer messageTimer = new Timer())
+			{
+				messageTimer.Tick += delegate
+				{
+					foreach (Form message in Application.OpenForms)
+					{
+						if (message != form && message != dialog)
+						{
+							messageTimer.Stop();
+							answered = true;
+							Press(message, "OK");
+							return;
+						}
+					}
+				};
+				messageTimer.Interval = 100;
+				messageTimer.Start();
+				Press(dialog, "Open");
+			}
+			return !answered;
 		}
 
 		/// <summary>

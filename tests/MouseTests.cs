@@ -39,8 +39,10 @@ namespace GroupFeatures.Tests
 			int fast = CollapseSteps();
 			Assert.False(Sample.Expanded);
 			Click(HeaderButton(1));
-			while (Sample.Height != height)
+			DateTime deadline = DateTime.Now.AddSeconds(10);
+			while (Sample.Height != height && DateTime.Now < deadline)
 				Application.DoEvents();
+			Assert.Equal(height, Sample.Height);
 			Get<ComboBox>("animSpeed").SelectedItem = "Slow";
 			int slow = CollapseSteps();
 
