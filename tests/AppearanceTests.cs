@@ -166,9 +166,14 @@ namespace GroupFeatures.Tests
 			Assert.True(page.Height > height);
 			Get<CheckBox>("tabStrip").Checked = true;
 
+			// Six tabs don't fit the strip, so that Compressed shrinks them.
+			ShowBehavior();
+			for (int i = 0; i < 4; i++)
+				Get<Button>("addPage").PerformClick();
 			int[] autoSized = Drawing(Sample);
 			Get<ComboBox>("tabMode").SelectedItem = "Compressed";
 			Assert.Equal(TabMode.Compressed, Sample.TabMode);
+			Assert.NotEqual(autoSized, Drawing(Sample));
 			Get<ComboBox>("tabMode").SelectedItem = "Justified";
 			Assert.Equal(TabMode.Justified, Sample.TabMode);
 			Assert.NotEqual(autoSized, Drawing(Sample));
@@ -189,8 +194,10 @@ namespace GroupFeatures.Tests
 			padding.Text = "";
 			Assert.Equal(3, Sample.Style.PagePadding);
 
+			int[] before = Drawing(Sample);
 			Get<TextBox>("spacing").Text = "9";
 			Assert.Equal(9, Sample.Style.PageSpacing);
+			Assert.NotEqual(before, Drawing(Sample));
 		}
 
 		[Fact]

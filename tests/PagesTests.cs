@@ -48,13 +48,16 @@ namespace GroupFeatures.Tests
 		public void TypingACaptionRenamesTheSelectedPageAndTheList()
 		{
 			ShowBehavior();
+			int[] before = Drawing(Sample);
 
-			Get<TextBox>("pageCaption").Text = "Intro";
+			// As wide as "page1", so that the tab is told apart by its text alone.
+			Get<TextBox>("pageCaption").Text = "page9";
 
-			Assert.Equal("Intro", Get<Page>("page1").Text);
+			Assert.Equal("page9", Get<Page>("page1").Text);
+			Assert.NotEqual(before, Drawing(Sample));
 			ComboBox selPage = Get<ComboBox>("selPage");
-			Assert.Equal(new object[] { "Intro", "page2" }, selPage.Items.Cast<object>());
-			Assert.Equal("Intro", selPage.SelectedItem);
+			Assert.Equal(new object[] { "page9", "page2" }, selPage.Items.Cast<object>());
+			Assert.Equal("page9", selPage.SelectedItem);
 		}
 
 		[Fact]

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using LidorSystems.Collector;
@@ -23,7 +24,9 @@ namespace GroupFeatures.Tests
 			Slide("transparency", 50);
 			Assert.Equal(50, Sample.Transparency);
 			Assert.All(Sample.Pages.Cast<Page>(), p => Assert.Equal(50, p.Transparency));
-			Assert.NotEqual(opaque, Drawing(page1));
+			// The form's black text shows through: pixels darker than any of the opaque page's.
+			float darkest = opaque.Min(p => Color.FromArgb(p).GetBrightness());
+			Assert.Contains(Drawing(page1), p => Color.FromArgb(p).GetBrightness() < darkest - 0.1f);
 		}
 
 		[Fact]
