@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using LidorSystems.Collector;
@@ -27,8 +28,8 @@ namespace GroupFeatures.Tests
 			ShowBehavior();
 			Page page1 = Get<Page>("page1");
 			int[] inherited = Drawing(page1);
-			int tabRow = (page1.Top - 10) * Sample.Width;
-			int[] inheritedTabs = Drawing(Sample).Skip(tabRow).Take(Sample.Width).ToArray();
+			Func<int[]> tabRow = () => Drawing(Sample).Skip((page1.Top - 10) * Sample.Width).Take(Sample.Width).ToArray();
+			int[] inheritedTabs = tabRow();
 
 			Get<CheckBox>("styleParent").Checked = false;
 			Assert.True(Get<GroupBox>("pageStyle").Enabled);
@@ -39,7 +40,7 @@ namespace GroupFeatures.Tests
 			Assert.Equal(ColorScheme.Sky, page1.Style.ColorScheme);
 			Assert.Equal(FillStyle.Flat, page1.Style.TabStyle.SelectedStyle.FillStyle);
 			Assert.NotEqual(inherited, Drawing(page1));
-			Assert.NotEqual(inheritedTabs, Drawing(Sample).Skip(tabRow).Take(Sample.Width).ToArray());
+			Assert.NotEqual(inheritedTabs, tabRow());
 		}
 	}
 }

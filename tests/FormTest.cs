@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -21,8 +22,7 @@ namespace GroupFeatures.Tests
 	public abstract class FormTest : IDisposable
 	{
 		protected Form1 form = new Form1();
-		private Timer dialogTimer = new Timer();
-		private EventHandler dialogTick;
+		private List<Timer> dialogTimers = new List<Timer>();
 
 		protected FormTest()
 		{
@@ -32,7 +32,8 @@ namespace GroupFeatures.Tests
 
 		public void Dispose()
 		{
-			dialogTimer.Dispose();
+			foreach (Timer timer in dialogTimers)
+				timer.Dispose();
 			form.Dispose();
 		}
 
@@ -102,26 +103,30 @@ namespace GroupFeatures.Tests
 		}
 
 		/// <summary>
-		/// Acts on the next dialog that the form opens, from a timer, as the dialog is modal.
+		/// Acts on the next dialog that the form opens, from a timer of its own, as the dialog is
+		/// modal: the one that takes the input, over any that it holds. Mono fires no timer while
+		/// its own tick runs, so a dialog opened from act is met by another call. Disposing the
+		/// timer gives up the wait.
 		/// </summary>
-		protected void OnDialog(Action<Form> act)
+		protected Timer OnDialog(Action<Form> act)
 		{
-			dialogTimer.Tick -= dialogTick;
-			dialogTick = delegate
+			Timer timer = new Timer();
+			dialogTimers.Add(timer);
+			timer.Tick += delegate
 			{
 				foreach (Form dialog in Application.OpenForms)
 				{
-					if (dialog != form)
+					if (dialog != form && dialog.Enabled)
 					{
-						dialogTimer.Stop();
+						timer.Stop();
 						act(dialog);
 						return;
 					}
 				}
 			};
-			dialogTimer.Tick += dialogTick;
-			dialogTimer.Interval = 100;
-			dialogTimer.Start();
+			timer.Interval = 100;
+			timer.Start();
+			return timer;
 		}
 
 		/// <summary>
@@ -163,9 +168,8 @@ namespace GroupFeatures.Tests
 		}
 
 		/// <summary>
-		/// Types name into the file dialog's file name box and presses Open. A message box that the
-		/// dialog opens over itself is answered with OK from a timer of its own, as the dialog's
-		/// timer waits in the press; false when that happened.
+		/// Types name into the file dialog's file name box and presses Open, answering with OK a
+		/// message box that the dialog opens over itself; false when that happened.
 		/// </summary>
 		private bool Open(Form dialog, string name)
 		{
@@ -175,25 +179,8 @@ namespace GroupFeatures.Tests
 					c.Text = name;
 			}
 			bool answered = false;
-			using (Timer messageTimer = new Timer())
-			{
-				messageTimer.Tick += delegate
-				{
-					foreach (Form message in Application.OpenForms)
-					{
-						if (message != form && message != dialog)
-						{
-							messageTimer.Stop();
-							answered = true;
-							Press(message, "OK");
-							return;
-						}
-					}
-				};
-				messageTimer.Interval = 100;
-				messageTimer.Start();
+			using (OnDialog(delegate(Form message) { answered = true; Press(message, "OK"); }))
 				Press(dialog, "Open");
-			}
 			return !answered;
 		}
 
