@@ -1414,9 +1414,10 @@ namespace GroupFeatures
 				e.Graphics.DrawString(
 					"If you can see this text you are looking through the page",
 					this.Font,
-					new SolidBrush(Color.Black),
+					Brushes.Black,
 					r,
 					stringFormat);
+				stringFormat.Dispose();
 			}
 			base.OnPaint(e);
 		}
