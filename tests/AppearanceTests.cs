@@ -94,16 +94,25 @@ namespace GroupFeatures.Tests
 			Assert.NotEqual(before, Drawing(Sample));
 		}
 
+		/// <summary>
+		/// Picks each item of the combo of that name in turn, and draws the sample after each.
+		/// </summary>
+		private List<int[]> LookOfEachItem(string name)
+		{
+			List<int[]> looks = new List<int[]>();
+			ComboBox box = Get<ComboBox>(name);
+			foreach (object item in box.Items)
+			{
+				box.SelectedItem = item;
+				looks.Add(Drawing(Sample));
+			}
+			return looks;
+		}
+
 		[Fact]
 		public void EachVisualStyleAndTheThemeGiveTheirOwnLook()
 		{
-			List<int[]> looks = new List<int[]>();
-			ComboBox visualStyle = Get<ComboBox>("visualStyle");
-			foreach (object item in visualStyle.Items)
-			{
-				visualStyle.SelectedItem = item;
-				looks.Add(Drawing(Sample));
-			}
+			List<int[]> looks = LookOfEachItem("visualStyle");
 			Assert.Equal(VisualStyle.Default, Sample.VisualStyle);
 			Get<CheckBox>("themeAware").Checked = true;
 			Assert.True(Sample.UseTheme);
@@ -115,13 +124,7 @@ namespace GroupFeatures.Tests
 		[Fact]
 		public void FillStylesAndColorSchemesChangeEveryPart()
 		{
-			List<int[]> looks = new List<int[]>();
-			ComboBox fillStyle = Get<ComboBox>("fillStyle");
-			foreach (object item in fillStyle.Items)
-			{
-				fillStyle.SelectedItem = item;
-				looks.Add(Drawing(Sample));
-			}
+			List<int[]> looks = LookOfEachItem("fillStyle");
 			Assert.Equal(FillStyle.BackwardDiagonal, Sample.Style.HeaderStyle.SelectedStyle.ButtonStyle.HoverStyle.FillStyle);
 			Assert.Equal(FillStyle.BackwardDiagonal, Sample.Style.PageStyle.TabStyle.DisabledStyle.FillStyle);
 
