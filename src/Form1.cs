@@ -2161,7 +2161,7 @@ namespace GroupFeatures
 						// Inverse of the slider-to-alpha mapping. Multiplying before dividing
 						// keeps integer precision: alpha 178 gives 100*77/255 = 30, so a slider
 						// value round-trips. The designer's alpha of 20 shows as 100*235/255 = 92.
-						conImageTransparency.Value = 100 * (int)(255 - groupSample.SelectedPage.ContainerImage.Alpha) / 255;
+						conImageTransparency.Value = 100 * (255 - groupSample.SelectedPage.ContainerImage.Alpha) / 255;
 					}
 					else
 					{
@@ -2513,7 +2513,7 @@ namespace GroupFeatures
 						conImageAlignment.SelectedItem = groupSample.SelectedPage.ContainerImage.Alignment.ToString();
 						// Same alpha-to-percent conversion as in UpdateParams. For example, alpha
 						// 255 shows as 0 and alpha 0 shows as 100.
-						conImageTransparency.Value = 100 * (int)(255 - groupSample.SelectedPage.ContainerImage.Alpha) / 255;
+						conImageTransparency.Value = 100 * (255 - groupSample.SelectedPage.ContainerImage.Alpha) / 255;
 					}
 				}
 			}
